@@ -37,10 +37,13 @@ namespace DllArchiveServiceManager
                 return RET_TYPE.RET_ERROR;
 
             Arch arch = Arch.GetInstance();
-            // If the archiver fails here, the client manager is left running. Nothing rolls it
-            // back.
+            // If the archiver fails here, the client manager is stopped again before the error is
+            // returned.
             if ((RET_TYPE)arch.StartService() != RET_TYPE.RET_SUCCESS)
+            {
+                man.StopService();
                 return RET_TYPE.RET_ERROR;
+            }
 
             return RET_TYPE.RET_SUCCESS;
         }

@@ -65,7 +65,7 @@ namespace DllArchiveServiceManager.Tests
             m_manager.StopService();
             Arch.GetInstance().StartService();
             Assert.Equal(RET_TYPE.RET_ERROR, m_manager.StartService());
-            AssertStates(SERVICE_STATE.RUNNING, SERVICE_STATE.RUNNING);
+            AssertStates(SERVICE_STATE.STOPPED, SERVICE_STATE.RUNNING);
         }
     }
 }
