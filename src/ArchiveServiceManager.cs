@@ -3,9 +3,6 @@ using CommonLib;
 using CommonLib.IManager;
 using CommonLib.Control;
 
-using Ctrl = DllClientManager.ClientManager;
-using Arch = DllArchivingControl.ArchivingControl;
-
 namespace DllArchiveServiceManager
 {
     public class ArchiveServiceManager
