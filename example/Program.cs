@@ -2,7 +2,7 @@ using System;
 using CommonLib;
 using DllArchiveServiceManager;
 
-using Ctrl = DllClientManager.ClientManager;
+using ClientManager = DllClientManager.ClientManager;
 using Arch = DllArchivingControl.ArchivingControl;
 
 namespace Example
@@ -29,7 +29,7 @@ namespace Example
                         Console.WriteLine("{0}: unknown", word);
                         continue;
                 }
-                Console.WriteLine("{0}: {1}, client manager {2}, archiver {3}", word, ret, Ctrl.GetInstance().State, Arch.GetInstance().State);
+                Console.WriteLine("{0}: {1}, client manager {2}, archiver {3}", word, ret, ClientManager.GetInstance().State, Arch.GetInstance().State);
             }
         }
     }

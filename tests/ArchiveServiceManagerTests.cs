@@ -3,7 +3,7 @@ using CommonLib.Control;
 using CommonLib.IManager;
 using Xunit;
 
-using Ctrl = DllClientManager.ClientManager;
+using ClientManager = DllClientManager.ClientManager;
 using Arch = DllArchivingControl.ArchivingControl;
 
 namespace DllArchiveServiceManager.Tests
@@ -19,15 +19,15 @@ namespace DllArchiveServiceManager.Tests
 
         private static void AssertStates(SERVICE_STATE man, SERVICE_STATE arch)
         {
-            Assert.Equal(man, Ctrl.GetInstance().State);
+            Assert.Equal(man, ClientManager.GetInstance().State);
             Assert.Equal(arch, Arch.GetInstance().State);
         }
 
         [Fact]
         public void FirstUseLinksTheComponents()
         {
-            Assert.Same(Arch.GetInstance().GetInput(MAN_TYPE.MAN_PIPE), Ctrl.GetInstance().Input);
-            Assert.Same(Ctrl.GetInstance().GetInput(MAN_TYPE.MAN_SCHEDULER), Arch.GetInstance().Input);
+            Assert.Same(Arch.GetInstance().GetInput(MAN_TYPE.MAN_PIPE), ClientManager.GetInstance().Input);
+            Assert.Same(ClientManager.GetInstance().GetInput(MAN_TYPE.MAN_SCHEDULER), Arch.GetInstance().Input);
         }
 
         [Fact]
@@ -58,7 +58,7 @@ namespace DllArchiveServiceManager.Tests
         [Fact]
         public void StartServiceReportsAComponentThatRefuses()
         {
-            Ctrl.GetInstance().StartService();
+            ClientManager.GetInstance().StartService();
             Assert.Equal(RET_TYPE.RET_ERROR, m_manager.StartService());
             AssertStates(SERVICE_STATE.RUNNING, SERVICE_STATE.STOPPED);
 
